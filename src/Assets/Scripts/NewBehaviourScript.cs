@@ -1,0 +1,16 @@
+using UnityEngine;
+
+public class NewBehaviourScript : MonoBehaviour
+{
+    // Start is called before the first frame update
+    void Start()
+    {
+        gameObject.tag = "MyCoin";
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        
+    }
+}
