@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using UnityEngine;
-using UnityEngine.SceneManagement;
 using Xunit;
 
 public class GameTests
@@ -12,7 +11,6 @@ public class GameTests
     static string Run(string input)
     {
         GameObject.all.Clear();
-        SceneManager.active = SceneManager.next = null;
         Time.timeScale = 1;
         Application.quit = PauseMenu.gamep = false;
         var output = new StringWriter();
@@ -43,8 +41,8 @@ public class GameTests
     [Fact]
     public void VerticalMovesTheCarAlongItsHeadingAndHorizontalTurnsIt()
     {
-        Assert.Matches("Car \\(0.00, 0.10\\) 0 (.*\n){3}.*Car \\(0.01, 0.20\\) -4 .*\n.*Car \\(0.00, 0.10\\) -4 (.*\n){2}.*Car \\(0.00, 0.10\\) -2 .*\n$",
-            Run(ToMainGame + "Vertical\nHorizontal\nHorizontal\nVertical\n-Vertical\n-Horizontal\n\n"));
+        Assert.Matches("Car \\(0.00, 0.10\\) 0 (.*\n){3}.*Car \\(0.01, 0.20\\) -4 .*\n.*Car \\(0.00, 0.10\\) -4 (.*\n){3}.*Car \\(0.00, 0.10\\) -2 .*\n$",
+            Run(ToMainGame + "Vertical\nHorizontal\nHorizontal\nVertical\n-Vertical\n-Horizontal\nEscape\nVertical\n"));
     }
 
     [Fact]
