@@ -78,8 +78,8 @@ public static class Play
         pauseMenu.pauseMenuUI = new GameObject("PauseMenuUI");
         pauseMenu.pauseMenuUI.SetActive(false);
         Add<Collision>("Wall");
-        Add<NewBehaviourScript>("Coin1");
-        Add<NewBehaviourScript>("Coin2");
+        Add<Coin>("Coin1");
+        Add<Coin>("Coin2");
         new GameObject("Rock") { tag = "Minus" };
         new GameObject("Money") { tag = "Plus" };
         for (int i = 1; i <= 4; i++)
