@@ -12,7 +12,7 @@ public class GameTests
     {
         GameObject.all.Clear();
         Time.timeScale = 1;
-        Application.quit = PauseMenu.gamep = false;
+        Application.quit = PauseMenu.gameIsPaused = false;
         var output = new StringWriter();
         Console.SetIn(new StringReader(input));
         Console.SetOut(output);

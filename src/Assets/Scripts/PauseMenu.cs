@@ -3,7 +3,7 @@ using UnityEngine.UI;
 using UnityEngine.SceneManagement;
 public class PauseMenu : MonoBehaviour
 {
-    public static bool gamep = false;
+    public static bool gameIsPaused = false;
     public GameObject pauseMenuUI;
     // Start is called before the first frame update
     void Start()
@@ -16,7 +16,7 @@ public class PauseMenu : MonoBehaviour
     {
         if(Input.GetKeyDown(KeyCode.Escape))
         {
-            if(gamep)
+            if(gameIsPaused)
             {
                 Resume();
             }
@@ -30,13 +30,13 @@ public class PauseMenu : MonoBehaviour
     {
         pauseMenuUI.SetActive(false);
         Time.timeScale = 1f;
-        gamep = false;
+        gameIsPaused = false;
     }
     void Pause()
     {
         pauseMenuUI.SetActive(true);
         Time.timeScale = 0f;
-        gamep = true;
+        gameIsPaused = true;
     }
     public void Quit()
     {
