@@ -13,10 +13,10 @@ public class Driver : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        float steerAm = Input.GetAxis("Horizontal") * steerspd * Time.deltaTime;
-        float moveAm = Input.GetAxis("Vertical") * moveSpeed * Time.deltaTime;
+        float steerAmount = Input.GetAxis("Horizontal") * steerspd * Time.deltaTime;
+        float moveAmount = Input.GetAxis("Vertical") * moveSpeed * Time.deltaTime;
 
-        transform.Rotate(0,0, -steerAm);
-        transform.Translate(0,moveAm,0);
+        transform.Rotate(0,0, -steerAmount);
+        transform.Translate(0,moveAmount,0);
     }
 }
